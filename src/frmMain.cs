@@ -94,6 +94,16 @@ namespace FileCleaner
             while (!m_frmList.IsEnabled())
             {
                 Application.DoEvents();
+                // Closing the main window meanwhile ends the program and deletes nothing. DoEvents has
+                // swallowed the quit message of that close, so ExitThread posts a new one, which under
+                // Mono reaches the loop only while no MainForm is set.
+                if (IsDisposed)
+                {
+                    My.MyProject.Application.ApplicationContext.MainForm = null;
+                    Application.ExitThread();
+                    return;
+                }
+
                 System.Threading.Thread.Sleep(50);
             }
 
