@@ -9,10 +9,8 @@ namespace FileCleaner.My
     {
         public MyApplication() : base(AuthenticationMode.Windows)
         {
-            IsSingleInstance = false;
             EnableVisualStyles = true;
             SaveMySettingsOnExit = true;
-            ShutdownStyle = ShutdownMode.AfterMainFormCloses;
         }
 
         [STAThread]
