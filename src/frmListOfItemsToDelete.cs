@@ -181,7 +181,7 @@ namespace FileCleaner
 
         public void Add(object o)
         {
-            lb.Items.Add(RuntimeHelpers.GetObjectValue(o));
+            lb.Items.Add(o);
             UpdateCaption();
         }
 
