@@ -205,14 +205,13 @@ namespace FileCleaner
         /// </summary>
         public bool IsEnabled()
         {
-            bool funcResult;
             if (!Visible)
             {
-                funcResult = true;
+                return true;
             }
             else if (!chbWaitForRelease.Checked)
             {
-                funcResult = true;
+                return true;
             }
             else
             {
@@ -221,10 +220,8 @@ namespace FileCleaner
                     cbRelease.BackColor = Color.Yellow;
                 }
 
-                funcResult = m_bEnabled;
+                return m_bEnabled;
             }
-
-            return funcResult;
         }
 
         private void ShowHandler(object sender, EventArgs e)
