@@ -229,7 +229,7 @@ namespace FileCleaner
             // Lists of 10000 entries or more ask first. Cancel leaves the window hidden.
             if (lb.Items.Count > 9999)
             {
-                if (Interaction.MsgBox("Diese Liste enthält " + Conversions.ToString(lb.Items.Count) + " Einträge." + '\r' + '\n' + "Es kann deshalb länger dauern, bis die Liste angezeigt wird.", MsgBoxStyle.OkCancel) == MsgBoxResult.Cancel)
+                if (Interaction.MsgBox("Diese Liste enthält " + Conversions.ToString(lb.Items.Count) + " Einträge." + Constants.vbCrLf + "Es kann deshalb länger dauern, bis die Liste angezeigt wird.", MsgBoxStyle.OkCancel) == MsgBoxResult.Cancel)
                 {
                     return;
                 }
