@@ -1,6 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace FileCleaner.My
 {
@@ -11,7 +9,7 @@ namespace FileCleaner.My
 
 		private static bool addedHandler;
 
-		private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+		private static object addedHandlerLockObject = new object();
 
 		[global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
 		private static void AutoSaveSettings(object sender, EventArgs e)
@@ -28,9 +26,7 @@ namespace FileCleaner.My
 			{
 				if (!MySettings.addedHandler)
 				{
-					object obj;
-					ObjectFlowControl.CheckForSyncLockOnValueType(obj = MySettings.addedHandlerLockObject);
-					lock (obj)
+					lock (MySettings.addedHandlerLockObject)
 					{
 						if (!MySettings.addedHandler)
 						{
